@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+
+public class StartGame : MonoBehaviour
+{
+
+	public Button btn1;
+	// Use this for initialization
+	void Start ()
+	{
+		Button btn = btn1.GetComponent<Button> ();
+		// The listener is added at runtime; btn1 must be assigned in the Inspector.
+		btn.onClick.AddListener (TaskOnClick);
+	}
+
+	void TaskOnClick ()
+	{
+		Debug.Log ("Game will start");
+		Application.LoadLevel ("Game");
+	}
+}
