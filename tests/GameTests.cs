@@ -82,7 +82,7 @@ public class GameTests
 	{
 		string o = Play ("click Start\nenter Ball WestGoal\n\nshow\nwait 240\nshow\n");
 		Assert.Contains ("Clock (0, 0, 0) text Time left: 239 ENG-NLD 1:0", o);
-		Assert.Contains ("England won!", o);
+		Assert.Contains ("End of match" + Environment.NewLine + "England won!", o);
 		Assert.Contains ("Result (0, 0, 0)", o);
 	}
 
