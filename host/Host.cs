@@ -19,7 +19,6 @@ public class Host
 
 	public static void Run (TextReader input)
 	{
-		StanjeIgre.scoreE = StanjeIgre.scoreW = 0;
 		Application.quitting = false;
 		Input.SetKeys (new KeyCode [0]);
 		Host host = new Host ();

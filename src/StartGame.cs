@@ -18,6 +18,8 @@ public class StartGame : MonoBehaviour
 	void TaskOnClick ()
 	{
 		Debug.Log ("Game will start");
+		// A new match starts from 0:0.
+		StanjeIgre.scoreE = StanjeIgre.scoreW = 0;
 		Application.LoadLevel ("Game");
 	}
 }

@@ -90,6 +90,7 @@ public class GameTests
 	[InlineData ("enter Ball WestGoal", "England won!   ENG-NLD 1:0")]
 	[InlineData ("enter Ball EastGoal", "The Netherlands won!   ENG-NLD 0:1")]
 	[InlineData ("", "Nobody won!   ENG-NLD 0:0")]
+	[InlineData ("enter Ball WestGoal\nclick End\nclick Back\nclick Start", "Nobody won!   ENG-NLD 0:0")]
 	public void ResultNamesTheWinner (string goal, string shown)
 	{
 		Assert.Contains ("Result (0, 0, 0) text " + shown, Play ("click Start\n" + goal + "\nclick End\nshow\n"));
