@@ -46,6 +46,7 @@ public class Host
 			}
 			Input.SetKeys (keys);
 			Time.timeSinceLevelLoad += seconds;
+			Time.deltaTime = seconds;
 			foreach (GameObject g in host.scene.ToArray ())
 				g.SendMessage ("Update");
 			if (Application.levelToLoad != null) {

@@ -16,19 +16,19 @@ public class PlayerOne : MonoBehaviour
 	{
 		//Direction, key, action
 		if (Input.GetKey (KeyCode.W)) {	
-			// Force is added every frame, so the push per second grows with frame rate.
-			GetComponent<Rigidbody>().AddForce (transform.forward * -forceStrenght);
+			// Scaled by the frame time, so the push per second does not grow with frame rate.
+			GetComponent<Rigidbody>().AddForce (transform.forward * -forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 		}
 		if (Input.GetKey (KeyCode.S)) {
-			GetComponent<Rigidbody>().AddForce (transform.forward * forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.forward * forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 		if (Input.GetKey (KeyCode.A)) {	
-			GetComponent<Rigidbody>().AddForce (transform.right * forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.right * forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 		if (Input.GetKey (KeyCode.D)) {	
-			GetComponent<Rigidbody>().AddForce (transform.right * -forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.right * -forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 

@@ -18,18 +18,18 @@ public class PlayerTwo : MonoBehaviour
 		if (Input.GetKey (KeyCode.UpArrow)) {	
 			// The arrow keys mirror PlayerOne's WASD, including the negated forward and right
 			// axes.
-			GetComponent<Rigidbody>().AddForce (transform.forward * -forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.forward * -forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 		}
 		if (Input.GetKey (KeyCode.DownArrow)) {
-			GetComponent<Rigidbody>().AddForce (transform.forward * forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.forward * forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 		if (Input.GetKey (KeyCode.LeftArrow)) {	
-			GetComponent<Rigidbody>().AddForce (transform.right * forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.right * forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 		if (Input.GetKey (KeyCode.RightArrow)) {	
-			GetComponent<Rigidbody>().AddForce (transform.right * -forceStrenght);
+			GetComponent<Rigidbody>().AddForce (transform.right * -forceStrenght * Time.deltaTime / Time.fixedDeltaTime);
 			
 		}
 		//Enter = Jump key

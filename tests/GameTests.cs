@@ -33,15 +33,15 @@ public class GameTests
 	}
 
 	[Theory]
-	[InlineData ("W", "Player1 (0, 0, 0) velocity (0, 0, -0.01)")]
-	[InlineData ("S", "Player1 (0, 0, 0) velocity (0, 0, 0.01)")]
-	[InlineData ("A", "Player1 (0, 0, 0) velocity (0.01, 0, 0)")]
-	[InlineData ("D", "Player1 (0, 0, 0) velocity (-0.01, 0, 0)")]
+	[InlineData ("W", "Player1 (0, 0, 0) velocity (0, 0, -0.008333334)")]
+	[InlineData ("S", "Player1 (0, 0, 0) velocity (0, 0, 0.008333334)")]
+	[InlineData ("A", "Player1 (0, 0, 0) velocity (0.008333334, 0, 0)")]
+	[InlineData ("D", "Player1 (0, 0, 0) velocity (-0.008333334, 0, 0)")]
 	[InlineData ("Space\nSpace", "Player1 (0, 0, 0) velocity (0, 4, 0)")]
-	[InlineData ("UpArrow", "Player2 (0, 0, 0) velocity (0, 0, -0.01)")]
-	[InlineData ("DownArrow", "Player2 (0, 0, 0) velocity (0, 0, 0.01)")]
-	[InlineData ("LeftArrow", "Player2 (0, 0, 0) velocity (0.01, 0, 0)")]
-	[InlineData ("RightArrow", "Player2 (0, 0, 0) velocity (-0.01, 0, 0)")]
+	[InlineData ("UpArrow", "Player2 (0, 0, 0) velocity (0, 0, -0.008333334)")]
+	[InlineData ("DownArrow", "Player2 (0, 0, 0) velocity (0, 0, 0.008333334)")]
+	[InlineData ("LeftArrow", "Player2 (0, 0, 0) velocity (0.008333334, 0, 0)")]
+	[InlineData ("RightArrow", "Player2 (0, 0, 0) velocity (-0.008333334, 0, 0)")]
 	[InlineData ("Return\nReturn", "Player2 (0, 0, 0) velocity (0, 4, 0)")]
 	public void KeysPushThePlayers (string keys, string shown)
 	{

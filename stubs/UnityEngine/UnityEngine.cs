@@ -26,6 +26,11 @@ namespace UnityEngine
 			return new Vector3 (v.x * f, v.y * f, v.z * f);
 		}
 
+		public static Vector3 operator / (Vector3 v, float f)
+		{
+			return new Vector3 (v.x / f, v.y / f, v.z / f);
+		}
+
 		public static Vector3 operator + (Vector3 a, Vector3 b)
 		{
 			return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
@@ -101,7 +106,7 @@ namespace UnityEngine
 		// One 0.02 s physics step of the default force mode, for a mass of 1.
 		public void AddForce (Vector3 force)
 		{
-			velocity = velocity + force * 0.02f;
+			velocity = velocity + force * Time.fixedDeltaTime;
 		}
 	}
 
@@ -157,6 +162,7 @@ namespace UnityEngine
 	{
 		// The host advances it each frame and sets it to 0 when it builds a scene.
 		public static float timeSinceLevelLoad;
+		public static float deltaTime, fixedDeltaTime = 0.02f;
 	}
 
 	public static class Debug
