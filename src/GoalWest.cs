@@ -16,24 +16,13 @@ public class GoalWest : MonoBehaviour
 			StanjeIgre.scoreW++;
 			Debug.Log ("Score W: " + StanjeIgre.scoreW);
 			
-			Vector3 v3;
-			Vector3 pl1;
-			Vector3 pl2;
+			ball.transform.position = new Vector3 (0, -30, 0f);
 			
 			
-			v3 = new Vector3 (0, -30, 0f);
-			
-			ball.transform.position = v3;
+			p1.transform.position = new Vector3 (0, -25, 130f);
 			
 			
-			pl1 = new Vector3 (0, -25, 130f);
-			
-			p1.transform.position = pl1;
-			
-			
-			pl2 = new Vector3 (0, -25, -130f);
-			
-			p2.transform.position = pl2;
+			p2.transform.position = new Vector3 (0, -25, -130f);
 			
 			// Zero the velocities after moving so nothing carries momentum into the restart.
 			ball.GetComponent<Rigidbody>().velocity = Vector3.zero;
